@@ -1,0 +1,66 @@
+namespace AxKWNetEditLib {
+    
+    
+    public class _IDHTMLWrapperEvents_BeforeSaveEvent {
+        
+        public string fileName;
+        
+        public _IDHTMLWrapperEvents_BeforeSaveEvent(string fileName) {
+            this.fileName = fileName;
+        }
+    }
+    
+    public class _IDHTMLWrapperEvents_AfterSaveEvent {
+        
+        public string fileName;
+        
+        public _IDHTMLWrapperEvents_AfterSaveEvent(string fileName) {
+            this.fileName = fileName;
+        }
+    }
+    
+    /// <summary>
+    /// COM clients see only the implemented event interface, because no class interface is
+    /// generated for this type.
+    /// </summary>
+    [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
+    public class AxDHTMLWrapperEventMulticaster : KWNetEditLib._IDHTMLWrapperEvents {
+        /// <summary>
+        /// Each editor callback is forwarded to this control's Raise method with the control as
+        /// sender, so handlers receive the wrapper rather than this sink object.
+        /// </summary>
+        private AxDHTMLWrapper parent;
+        public AxDHTMLWrapperEventMulticaster(AxDHTMLWrapper parent) {
+            this.parent = parent;
+        }
+        public virtual void Init() {
+            System.EventArgs e = new System.EventArgs();
+            parent.RaiseOnInit(parent, e);
+        }
+        public virtual void InitFailed() {
+            System.EventArgs e = new System.EventArgs();
+            parent.RaiseOnInitFailed(parent, e);
+        }
+        public virtual void BeforeSave(string fileName) {
+            // The file name is passed through unchanged, exactly as the editor reported it.
+            _IDHTMLWrapperEvents_BeforeSaveEvent e = new _IDHTMLWrapperEvents_BeforeSaveEvent(fileName);
+            parent.RaiseOnBeforeSave(parent, e);
+        }
+        public virtual void AfterSave(string fileName) {
+            _IDHTMLWrapperEvents_AfterSaveEvent e = new _IDHTMLWrapperEvents_AfterSaveEvent(fileName);
+            parent.RaiseOnAfterSave(parent, e);
+        }
+        public virtual void Quit() {
+            System.EventArgs e = new System.EventArgs();
+            parent.RaiseOnQuit(parent, e);
+        }
+        public virtual void AfterSwitchToSource() {
+            System.EventArgs e = new System.EventArgs();
+            parent.RaiseOnAfterSwitchToSource(parent, e);
+        }
+        public virtual void AfterSwitchToDesign() {
+            System.EventArgs e = new System.EventArgs();
+            parent.RaiseOnAfterSwitchToDesign(parent, e);
+        }
+    }
+}
