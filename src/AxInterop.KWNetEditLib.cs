@@ -1,6 +1,29 @@
 namespace AxKWNetEditLib {
     
     
+    public class AxDHTMLWrapper : System.Windows.Forms.AxHost {
+        
+        private System.Windows.Forms.AxHost.ConnectionPointCookie cookie;
+        public AxDHTMLWrapper() : base("4c968b26-658b-4ecf-bb65-1f8094cef11a") {
+        }
+        public event System.EventHandler OnInit, OnInitFailed, OnQuit, OnAfterSwitchToSource, OnAfterSwitchToDesign;
+        public event System.EventHandler<_IDHTMLWrapperEvents_BeforeSaveEvent> OnBeforeSave;
+        public event System.EventHandler<_IDHTMLWrapperEvents_AfterSaveEvent> OnAfterSave;
+        protected override void CreateSink() {
+            cookie = new System.Windows.Forms.AxHost.ConnectionPointCookie(GetOcx(), new AxDHTMLWrapperEventMulticaster(this), typeof(KWNetEditLib._IDHTMLWrapperEvents));
+        }
+        protected override void DetachSink() {
+            cookie.Disconnect();
+        }
+        internal void RaiseOnInit(object sender, System.EventArgs e) => OnInit?.Invoke(sender, e);
+        internal void RaiseOnInitFailed(object sender, System.EventArgs e) => OnInitFailed?.Invoke(sender, e);
+        internal void RaiseOnBeforeSave(object sender, _IDHTMLWrapperEvents_BeforeSaveEvent e) => OnBeforeSave?.Invoke(sender, e);
+        internal void RaiseOnAfterSave(object sender, _IDHTMLWrapperEvents_AfterSaveEvent e) => OnAfterSave?.Invoke(sender, e);
+        internal void RaiseOnQuit(object sender, System.EventArgs e) => OnQuit?.Invoke(sender, e);
+        internal void RaiseOnAfterSwitchToSource(object sender, System.EventArgs e) => OnAfterSwitchToSource?.Invoke(sender, e);
+        internal void RaiseOnAfterSwitchToDesign(object sender, System.EventArgs e) => OnAfterSwitchToDesign?.Invoke(sender, e);
+    }
+    
     public class _IDHTMLWrapperEvents_BeforeSaveEvent {
         
         public string fileName;
